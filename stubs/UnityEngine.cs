@@ -29,14 +29,19 @@ namespace UnityEngine
         public Transform transform { get; }
         public Renderer renderer { get; }
 
-        public T AddComponent<T>() where T : Component, new()
+        public T AddComponent<T>() where T : Component => (T)AddComponent(typeof(T));
+
+        public Component AddComponent(Type type)
         {
-            var component = new T { gameObject = this };
+            var component = (Component)Activator.CreateInstance(type);
+            component.gameObject = this;
             components.Add(component);
             return component;
         }
 
-        public T GetComponent<T>() where T : Component => components.OfType<T>().FirstOrDefault();
+        public T GetComponent<T>() where T : Component => (T)GetComponent(typeof(T));
+
+        public Component GetComponent(Type type) => components.FirstOrDefault(type.IsInstanceOfType);
 
         /// <summary>Calls the named method on each script of this object, with the value if it takes one.</summary>
         public void SendMessage(string methodName, object value)
