@@ -20,18 +20,25 @@ while (!Application.QuitRequested && (line = Console.ReadLine()) != null)
         switch (words[0])
         {
             case "click":
-                if (!host.Objects.TryGetValue(words[1], out var button) || button.GetComponent<GUITexture>() == null) Console.WriteLine($"no button {words[1]} here");
-                else if (!host.Click(words[1])) Console.WriteLine($"{words[1]} is hidden: no click reaches it");
-                break;
+                if (host.Objects.TryGetValue(words[1], out var button) && button.GetComponent<GUITexture>() != null)
+                {
+                    if (host.Click(words[1])) break;
+                    Console.WriteLine($"{words[1]} is hidden: no click reaches it");
+                }
+                else Console.WriteLine($"no button {words[1]} here");
+                continue;
             case "key":
             case "hold":
                 host.Hold(Enum.Parse<KeyCode>(words[1], true), words[0] == "key" ? 1 : int.Parse(words[2]));
                 break;
             case "stick":
                 if (host.Objects.TryGetValue(words[1], out var stick) && stick.GetComponent<Joystick>() is Joystick joystick)
+                {
                     joystick.position = new Vector2(float.Parse(words[2]), float.Parse(words[3]));
-                else Console.WriteLine($"no stick {words[1]} here");
-                break;
+                    break;
+                }
+                Console.WriteLine($"no stick {words[1]} here");
+                continue;
             case "tilt":
                 iPhoneInput.acceleration.x = float.Parse(words[1]);
                 break;
@@ -40,9 +47,13 @@ while (!Application.QuitRequested && (line = Console.ReadLine()) != null)
                 break;
             case "hit":
             case "free":
-                if (host.Scene == 3) host.Get("Kepce").SendMessage(words[0] == "hit" ? "OnCollisionEnter" : "OnCollisionExit", new Collision());
-                else Console.WriteLine("no machine here");
-                break;
+                if (host.Scene == 3)
+                {
+                    host.Get("Kepce").SendMessage(words[0] == "hit" ? "OnCollisionEnter" : "OnCollisionExit", new Collision());
+                    break;
+                }
+                Console.WriteLine("no machine here");
+                continue;
             case "run":
                 host.Run(int.Parse(words[1]));
                 break;

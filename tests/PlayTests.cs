@@ -12,7 +12,9 @@ public class PlayTests : SceneTest
         host.Hold(KeyCode.Escape, 1);
     }
 
-    float Yaw(string name) => (float)(2 * Math.Asin(Part(name).rotation.y) * 180 / Math.PI);
+    /// <summary>The angle in degrees of a turn about one axis, from the rotation's component on that axis.</summary>
+    static float Degrees(float component) => (float)(2 * Math.Asin(component) * 180 / Math.PI);
+    float Yaw(string name) => Degrees(Part(name).rotation.y);
     float X(string name) => Part(name).localRotation.x;
     AudioSource Sound(string name) => host.Get(name).GetComponent<AudioSource>();
     void Hit(string message) => host.Get("Kepce").SendMessage(message, new Collision());
@@ -56,8 +58,7 @@ public class PlayTests : SceneTest
         Assert.Equal(5000f, Part("OrtaJoystick").position.y);
         Assert.True(host.Get("Logo_KomatsuArka").renderer.enabled);
         Assert.False(host.Get("Logo_CatArka").renderer.enabled);
-        Assert.Equal(new[] { Color.gray, Turuncu, Color.green, Color.white, Color.red },
-            Array.ConvertAll(new[] { "MaterialDetail", "MaterialBody", "MaterialBoom", "MaterialStick", "MaterialBucket" }, Paint));
+        Assert.Equal(new[] { Color.gray, Turuncu, Color.green, Color.white, Color.red }, Paints());
         Assert.True(Sound("PelvisMetali").isPlaying);
     }
 
@@ -153,7 +154,7 @@ public class PlayTests : SceneTest
         host.Run(10);
         Stick("OrtaJoystick", 0, 0);
         Near(new[] { -0.04f, 5f, 0.02f, -0.05f, -0.05f }, X("Arm"), Yaw("Govde"), X("Boom"), X("Kova"), X("KovaBilek"));
-        Near(new[] { 30f, 10f, -10f }, Yaw("MakasGovde"), (float)(2 * Math.Asin(X("MakasOn")) * 180 / Math.PI), (float)(2 * Math.Asin(X("MakasArka")) * 180 / Math.PI));
+        Near(new[] { 30f, 10f, -10f }, Yaw("MakasGovde"), Degrees(X("MakasOn")), Degrees(X("MakasArka")));
 
         Stick("SolUstJoystick", 0, 1);
         Stick("SagUstJoystick", 0, 1);

@@ -41,6 +41,8 @@ public abstract class SceneTest
     protected bool Shown(string button) => host.Get<GUITexture>(button).enabled;
     protected Transform Part(string name) => host.Get(name).transform;
     protected Color Paint(string material) => ((Material)host.Asset(material, typeof(Material))).color;
+    /// <summary>The five part materials' colours: detail, body, boom, stick, bucket.</summary>
+    protected Color[] Paints() => System.Array.ConvertAll(new[] { "MaterialDetail", "MaterialBody", "MaterialBoom", "MaterialStick", "MaterialBucket" }, Paint);
     protected void Stick(string name, float x, float y) => host.Get<Joystick>(name).position = new Vector2(x, y);
     protected static readonly Color Sari = new Color(1, 0.725f, 0), Turuncu = new Color(1, 0.317f, 0);
 }

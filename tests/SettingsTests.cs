@@ -3,10 +3,6 @@ using Xunit;
 
 public class SettingsTests : SceneTest
 {
-    static readonly string[] Materials = { "MaterialDetail", "MaterialBody", "MaterialBoom", "MaterialStick", "MaterialBucket" };
-
-    Color[] Paints() => System.Array.ConvertAll(Materials, Paint);
-
     bool OnCursor(string cursor, string button) =>
         Part(cursor).position.x == Part(button).position.x && Part(cursor).position.y == Part(button).position.y;
 
