@@ -404,8 +404,8 @@ public class Ayarlar : MonoBehaviour
                 break;
 
             // A part click moves the small cursor onto that part's button in two steps, x first
-            // and then y. It enables only that part's camera and writes zero into the y component
-            // of AnaGrup's rotation quaternion, leaving x, z and w as they were.
+            // and then y. It enables only that part's camera and turns AnaGrup back to heading 0
+            // about y, keeping its x and z angles.
             case "Detail":
                 int detailDonus = 0;
                 KucukCursor.transform.position = new Vector3(Detail.transform.position.x, KucukCursor.transform.position.y, KucukCursor.transform.position.z);
@@ -417,7 +417,7 @@ public class Ayarlar : MonoBehaviour
                 KameraStick.enabled = false;
                 KameraBucket.enabled = false;
 
-                AnaGrup.transform.rotation = new Quaternion(AnaGrup.transform.rotation.x, detailDonus, AnaGrup.transform.rotation.z, AnaGrup.transform.rotation.w);
+                AnaGrup.transform.rotation = Quaternion.Euler(AnaGrup.transform.eulerAngles.x, detailDonus, AnaGrup.transform.eulerAngles.z);
                 break;
 
             case "Body":
@@ -431,7 +431,7 @@ public class Ayarlar : MonoBehaviour
                 KameraStick.enabled = false;
                 KameraBucket.enabled = false;
 
-                AnaGrup.transform.rotation = new Quaternion(AnaGrup.transform.rotation.x, bodyDonus, AnaGrup.transform.rotation.z, AnaGrup.transform.rotation.w);
+                AnaGrup.transform.rotation = Quaternion.Euler(AnaGrup.transform.eulerAngles.x, bodyDonus, AnaGrup.transform.eulerAngles.z);
                 break;
 
             case "Boom":
@@ -445,7 +445,7 @@ public class Ayarlar : MonoBehaviour
                 KameraStick.enabled = false;
                 KameraBucket.enabled = false;
 
-                AnaGrup.transform.rotation = new Quaternion(AnaGrup.transform.rotation.x, boomDonus, AnaGrup.transform.rotation.z, AnaGrup.transform.rotation.w);
+                AnaGrup.transform.rotation = Quaternion.Euler(AnaGrup.transform.eulerAngles.x, boomDonus, AnaGrup.transform.eulerAngles.z);
                 break;
 
             case "Stick":
@@ -459,7 +459,7 @@ public class Ayarlar : MonoBehaviour
                 KameraStick.enabled = true;
                 KameraBucket.enabled = false;
 
-                AnaGrup.transform.rotation = new Quaternion(AnaGrup.transform.rotation.x, stickDonus, AnaGrup.transform.rotation.z, AnaGrup.transform.rotation.w);
+                AnaGrup.transform.rotation = Quaternion.Euler(AnaGrup.transform.eulerAngles.x, stickDonus, AnaGrup.transform.eulerAngles.z);
                 break;
 
             case "Bucket":
@@ -473,7 +473,7 @@ public class Ayarlar : MonoBehaviour
                 KameraStick.enabled = false;
                 KameraBucket.enabled = true;
 
-                AnaGrup.transform.rotation = new Quaternion(AnaGrup.transform.rotation.x, bucketDonus, AnaGrup.transform.rotation.z, AnaGrup.transform.rotation.w);
+                AnaGrup.transform.rotation = Quaternion.Euler(AnaGrup.transform.eulerAngles.x, bucketDonus, AnaGrup.transform.eulerAngles.z);
                 break;
 
             // The part to recolour is found by comparing exact float x positions. For example, if
@@ -935,18 +935,17 @@ public class Ayarlar : MonoBehaviour
                 break;
 
             // Any Tema not listed here, including "NoLogo", empty or an unknown saved name, lands
-            // in this branch. It shows no logos and reloads the saved theme and part colours
-            // instead of painting a preset.
+            // in this branch. It shows no logos, sets Tema to "NoLogo" and reloads the saved part
+            // colours instead of painting a preset.
             default:
                 LogolariGizle();
 
                 BuyukCursor.transform.position = new Vector3(NoLogo.transform.position.x, BuyukCursor.transform.position.y, BuyukCursor.transform.position.z);
                 BuyukCursor.transform.position = new Vector3(BuyukCursor.transform.position.x, NoLogo.transform.position.y, BuyukCursor.transform.position.z);
 
-                // This reload can put a brand name back into Tema even though no logos are shown.
-                // It happens, for example, when a brand was saved earlier and "NoLogo" is clicked
-                // now.
-                AnaMenu.Tema = PlayerPrefs.GetString("ExcavatorSimulatorTema", AnaMenu.Tema);
+                // Tema names what is shown, so a brand saved earlier is not put back and a later
+                // save stores "NoLogo".
+                AnaMenu.Tema = "NoLogo";
 
                 AnaMenu.Detail = PlayerPrefs.GetString("ExcavatorSimulatorDetail", AnaMenu.Detail);
                 AnaMenu.Body = PlayerPrefs.GetString("ExcavatorSimulatorBody", AnaMenu.Body);

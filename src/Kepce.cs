@@ -582,7 +582,7 @@ public class Kepce : MonoBehaviour
 			{
 				GovdeyiSagaDonder();
 			}
-			if (Input.GetKey(KeyCode.UpArrow))
+			if (Input.GetKey(KeyCode.UpArrow) && !Carpismalar.Engel)
 			{
 				IleriGit();
 			}

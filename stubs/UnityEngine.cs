@@ -110,6 +110,17 @@ namespace UnityEngine
         /// <summary>Nothing has a parent here, so the world rotation is the local one.</summary>
         public Quaternion rotation { get => localRotation; set => localRotation = value; }
 
+        /// <summary>The rotation's angles in degrees, in the order that Quaternion.Euler takes them.</summary>
+        public Vector3 eulerAngles
+        {
+            get
+            {
+                var q = localRotation;
+                return new Vector3((float)Math.Asin(Math.Clamp(2 * (q.w * q.x - q.y * q.z), -1, 1)), (float)Math.Atan2(2 * (q.x * q.z + q.w * q.y), 1 - 2 * (q.x * q.x + q.y * q.y)),
+                    (float)Math.Atan2(2 * (q.x * q.y + q.w * q.z), 1 - 2 * (q.x * q.x + q.z * q.z))) * (float)(180 / Math.PI);
+            }
+        }
+
         public void Rotate(float xAngle, float yAngle, float zAngle) => localRotation = localRotation * Quaternion.Euler(xAngle, yAngle, zAngle);
 
         public Vector3 TransformDirection(Vector3 direction) => localRotation * direction;

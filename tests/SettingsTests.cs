@@ -1,3 +1,4 @@
+using System;
 using UnityEngine;
 using Xunit;
 
@@ -77,8 +78,9 @@ public class SettingsTests : SceneTest
     }
 
     [Fact]
-    public void BrandPreset_ReplacesSinglePartColours_NoLogoBringsBackTheSavedOnes()
+    public void BrandPreset_ReplacesSinglePartColours_NoLogoBringsBackTheSavedOnesAndIsSaved()
     {
+        PlayerPrefs.SetString("ExcavatorSimulatorTema", "Cat");
         PlayerPrefs.SetString("ExcavatorSimulatorBody", "Beyaz");
         host.Load(2);
         host.Click("Body");
@@ -88,21 +90,26 @@ public class SettingsTests : SceneTest
         Assert.Equal(Sari, Paint("MaterialBody"));
 
         host.Click("NoLogo");
-        Assert.Equal(("Beyaz", Color.white), (AnaMenu.Body, Paint("MaterialBody")));
+        Assert.Equal(("NoLogo", "Beyaz", Color.white), (AnaMenu.Tema, AnaMenu.Body, Paint("MaterialBody")));
+
+        host.Click("Kaydet");
+        PlayerPrefs.FilePath = PrefsFile;
+        Assert.Equal("NoLogo", PlayerPrefs.GetString("ExcavatorSimulatorTema", ""));
     }
 
     [Fact]
     public void PartButton_MovesTheSmallCursorAndShowsOnlyItsCamera()
     {
         host.Load(2);
-        Part("AnaGrup").rotation = new Quaternion(0.1f, 0.5f, 0, 0.86f);
+        Part("AnaGrup").rotation = Quaternion.Euler(10, 180, 0);
 
         host.Click("Boom");
 
         Assert.True(OnCursor("KucukCursor", "Boom"));
         Assert.Equal((false, false, true, false, false), (host.Get<Camera>("KameraDetail").enabled, host.Get<Camera>("KameraBody").enabled,
             host.Get<Camera>("KameraBoom").enabled, host.Get<Camera>("KameraStick").enabled, host.Get<Camera>("KameraBucket").enabled));
-        Assert.Equal(new Quaternion(0.1f, 0, 0, 0.86f), Part("AnaGrup").rotation);
+        var r = Part("AnaGrup").rotation;
+        Assert.Equal((0.087f, 0f, 0f, 0.996f), (MathF.Round(r.x, 3), MathF.Round(r.y, 3), MathF.Round(r.z, 3), MathF.Round(r.w, 3)));
     }
 
     [Fact]
