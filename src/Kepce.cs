@@ -9,7 +9,7 @@ public class Kepce : MonoBehaviour
 	/// "PelvisMetali" runs the engine sound, and "Kamera" and "Kontak" react to clicks. Each method
 	/// only acts for the ids it checks.
 	/// </summary>
-	public string NesneKimligi = @"Kepce";
+	public string NesneKimligi = "Kepce";
 	public Joystick SolJoystick;
 	public Joystick SagJoystick;
 	public Joystick SolUstJoystick;
@@ -275,7 +275,6 @@ public class Kepce : MonoBehaviour
 
 	public virtual void Update()
 	{
-		bool dogru = true;
 		// Escape cycles through three states. From play it opens pause. With the task dialog open
 		// it closes that dialog. Otherwise it closes pause. Every path that shows the dialogs
 		// freezes time, and every path that closes them restores timeScale 1.
@@ -290,7 +289,7 @@ public class Kepce : MonoBehaviour
 				KameraIkon.enabled = false;
 				Time.timeScale = 0f;
 			}
-			else if (!PauseDialog.enabled && GorevDialog.enabled == dogru)
+			else if (!PauseDialog.enabled && GorevDialog.enabled)
 			{
 				KontakResmi.enabled = true;
 				KameraIkon.enabled = true;
@@ -312,7 +311,6 @@ public class Kepce : MonoBehaviour
 
 	public virtual void FixedUpdate()
 	{
-		bool dogru = true;
 		if (NesneKimligi == "PelvisMetali" && AnaMenu.SesVarmi == 1)
 		{
 			float pitch;
@@ -350,7 +348,7 @@ public class Kepce : MonoBehaviour
 			// device leans does not also turn the view.
 			if (iPhoneInput.acceleration.x > 0.35f && Input.touchCount == 0)
 			{
-				if (IcKamera.enabled == dogru)
+				if (IcKamera.enabled)
 				{
 					// The quaternion's y component is edited directly and stopped at ±0.5,
 					// changing by 0.008 per step. The limit applies to that component, not to an
@@ -373,7 +371,7 @@ public class Kepce : MonoBehaviour
 			}
 			else if (iPhoneInput.acceleration.x < -0.35f && Input.touchCount == 0)
 			{
-				if (IcKamera.enabled == dogru)
+				if (IcKamera.enabled)
 				{
 					if (IcKamera.transform.localRotation.y > -0.5f)
 					{
@@ -423,7 +421,7 @@ public class Kepce : MonoBehaviour
 			if (SolJoystick.position.y > 0.5f)
 			{
 				// In SAE mode the left stick moves the arm. Otherwise it moves the boom.
-				if (AnaMenu.KontrolTipi == @"SAE")
+				if (AnaMenu.KontrolTipi == "SAE")
 				{
 					ArmYukari();
 				}
@@ -433,14 +431,14 @@ public class Kepce : MonoBehaviour
 				}
 				// While Carpismalar.Engel is set, an extra BoomYukari runs each step, which lifts
 				// the boom away from the obstacle whatever direction was asked for.
-				if (Carpismalar.Engel == dogru)
+				if (Carpismalar.Engel)
 				{
 					BoomYukari();
 				}
 			}
 			else if (SolJoystick.position.y < -0.5f)
 			{
-				if (AnaMenu.KontrolTipi == @"SAE")
+				if (AnaMenu.KontrolTipi == "SAE")
 				{
 					ArmAsagi();
 				}
@@ -448,7 +446,7 @@ public class Kepce : MonoBehaviour
 				{
 					BoomYukari();
 				}
-				if (Carpismalar.Engel == dogru)
+				if (Carpismalar.Engel)
 				{
 					BoomYukari();
 				}
@@ -465,7 +463,7 @@ public class Kepce : MonoBehaviour
 			// cannot be pressed further into the obstacle.
 			if (SagJoystick.position.y > 0.7f && !Carpismalar.Engel)
 			{
-				if (AnaMenu.KontrolTipi == @"SAE")
+				if (AnaMenu.KontrolTipi == "SAE")
 				{
 					BoomAsagi();
 				}
@@ -476,7 +474,7 @@ public class Kepce : MonoBehaviour
 			}
 			else if (SagJoystick.position.y < -0.7f)
 			{
-				if (AnaMenu.KontrolTipi == @"SAE")
+				if (AnaMenu.KontrolTipi == "SAE")
 				{
 					BoomYukari();
 				}
@@ -490,7 +488,7 @@ public class Kepce : MonoBehaviour
 				// The bucket uses the horizontal axis of the right stick with a 0.5 threshold. It
 				// only acts when neither vertical branch fired.
 				KovaYukari();
-				if (Carpismalar.Engel == dogru)
+				if (Carpismalar.Engel)
 				{
 					BoomYukari();
 				}
@@ -498,7 +496,7 @@ public class Kepce : MonoBehaviour
 			else if (SagJoystick.position.x < -0.5f)
 			{
 				KovaAsagi();
-				if (Carpismalar.Engel == dogru)
+				if (Carpismalar.Engel)
 				{
 					BoomYukari();
 				}
@@ -772,10 +770,9 @@ public class Kepce : MonoBehaviour
 
 	public virtual void GovdeyiSolaDonder()
 	{
-		bool dogru = true;
 		// Starts the swing sound only if it is not already playing and sound is on. Calling this
 		// every step therefore does not restart the clip.
-		if (audio.isPlaying != dogru && AnaMenu.SesVarmi == 1)
+		if (!audio.isPlaying && AnaMenu.SesVarmi == 1)
 		{
 			audio.Play();
 		}
@@ -801,8 +798,7 @@ public class Kepce : MonoBehaviour
 
 	public virtual void GovdeyiSagaDonder()
 	{
-		bool dogru = true;
-		if (audio.isPlaying != dogru && AnaMenu.SesVarmi == 1)
+		if (!audio.isPlaying && AnaMenu.SesVarmi == 1)
 		{
 			audio.Play();
 		}
@@ -919,8 +915,7 @@ public class Kepce : MonoBehaviour
 	/// </summary>
 	public virtual void KameraDegistir()
 	{
-		bool dogru = true;
-		if (IcKamera.enabled == dogru)
+		if (IcKamera.enabled)
 		{
 			DisKamera.enabled = true;
 			IcKamera.enabled = false;
