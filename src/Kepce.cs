@@ -138,11 +138,9 @@ public class Kepce : MonoBehaviour
 			{
 				// Without the "Makas" attachment, the middle joystick is moved far off-screen
 				// rather than disabled, so its input code below still runs every step.
-				int y = 5000;
 				Vector3 position = OrtaJoystick.transform.position;
-				position.y = y;
-				Vector3 vector;
-				OrtaJoystick.transform.position = vector = position;
+				position.y = 5000;
+				OrtaJoystick.transform.position = position;
 			}
 			LogoSec();
 			// Any value not listed in a switch leaves that material's colour unchanged. The
@@ -313,14 +311,11 @@ public class Kepce : MonoBehaviour
 	{
 		if (NesneKimligi == "PelvisMetali" && AnaMenu.SesVarmi == 1)
 		{
-			float pitch;
-			float volume;
-			pitch = default(float);
-			volume = default(float);
-			int motorGucu = AnaMenu.MotorGucu;
+			float pitch = 0f;
+			float volume = 0f;
 			// MotorGucu is expected to be 1–3. Any other value leaves pitch and volume at 0, which
 			// silences the engine.
-			switch (motorGucu)
+			switch (AnaMenu.MotorGucu)
 			{
 				case 1:
 					pitch = 0.5f;
@@ -355,11 +350,9 @@ public class Kepce : MonoBehaviour
 					// angle in degrees.
 					if (IcKamera.transform.localRotation.y < 0.5f)
 					{
-						float y = IcKamera.transform.localRotation.y + 0.008f;
 						Quaternion localRotation = IcKamera.transform.localRotation;
-						localRotation.y = y;
-						Quaternion localRotation2;
-						IcKamera.transform.localRotation = localRotation2 = localRotation;
+						localRotation.y += 0.008f;
+						IcKamera.transform.localRotation = localRotation;
 					}
 				}
 				else
@@ -375,11 +368,9 @@ public class Kepce : MonoBehaviour
 				{
 					if (IcKamera.transform.localRotation.y > -0.5f)
 					{
-						float y2 = IcKamera.transform.localRotation.y - 0.008f;
-						Quaternion localRotation3 = IcKamera.transform.localRotation;
-						localRotation3.y = y2;
-						Quaternion localRotation4;
-						IcKamera.transform.localRotation = localRotation4 = localRotation3;
+						Quaternion localRotation = IcKamera.transform.localRotation;
+						localRotation.y -= 0.008f;
+						IcKamera.transform.localRotation = localRotation;
 					}
 				}
 				else
@@ -390,30 +381,26 @@ public class Kepce : MonoBehaviour
 			// Three touches snap the inside camera's y component back to 0.
 			if (Input.touchCount == 3)
 			{
-				int y3 = 0;
-				Quaternion localRotation5 = IcKamera.transform.localRotation;
-				localRotation5.y = y3;
-				Quaternion localRotation6;
-				IcKamera.transform.localRotation = localRotation6 = localRotation5;
+				Quaternion localRotation = IcKamera.transform.localRotation;
+				localRotation.y = 0;
+				IcKamera.transform.localRotation = localRotation;
 			}
-			float num;
-			num = default(float);
-			int motorGucu2 = AnaMenu.MotorGucu;
+			float yakitTuketimi = 0f;
 			// Fuel burn per physics step. At 50 steps a second, level 2 uses 0.03 per second, so
 			// 100 fuel lasts about 3333 seconds. Any MotorGucu outside 1–3 burns nothing.
-			switch (motorGucu2)
+			switch (AnaMenu.MotorGucu)
 			{
 				case 1:
-					num = 0.0003f;
+					yakitTuketimi = 0.0003f;
 					break;
 				case 2:
-					num = 0.0006f;
+					yakitTuketimi = 0.0006f;
 					break;
 				case 3:
-					num = 0.001f;
+					yakitTuketimi = 0.001f;
 					break;
 			}
-			AnaMenu.Yakit -= num;
+			AnaMenu.Yakit -= yakitTuketimi;
 			// Boo's op_Addition concatenates the two strings, so 87.4 fuel shows as "87%".
 			YakitGosterge.text = Boo.Lang.Runtime.RuntimeServices.op_Addition(Mathf.Round(AnaMenu.Yakit).ToString(), "%");
 			// The else-if chain lets only one axis of this joystick act per step, and vertical
@@ -650,15 +637,11 @@ public class Kepce : MonoBehaviour
 	/// </summary>
 	public virtual void BoomYukari()
 	{
-		float x;
-		Quaternion localRotation;
 		if (!(Boom.transform.localRotation.x <= -0.1f))
 		{
-			x = Boom.transform.localRotation.x - 0.004f;
-			localRotation = Boom.transform.localRotation;
-			localRotation.x = x;
-			Quaternion localRotation2;
-			Boom.transform.localRotation = localRotation2 = localRotation;
+			Quaternion localRotation = Boom.transform.localRotation;
+			localRotation.x -= 0.004f;
+			Boom.transform.localRotation = localRotation;
 			BoomPiston.transform.LookAt(BoomHidrolik.transform);
 			BoomHidrolik.transform.LookAt(BoomNoktasi.transform);
 		}
@@ -666,15 +649,11 @@ public class Kepce : MonoBehaviour
 
 	public virtual void BoomAsagi()
 	{
-		float x;
-		Quaternion localRotation;
 		if (!(Boom.transform.localRotation.x >= 0.33f))
 		{
-			x = Boom.transform.localRotation.x + 0.004f;
-			localRotation = Boom.transform.localRotation;
-			localRotation.x = x;
-			Quaternion localRotation2;
-			Boom.transform.localRotation = localRotation2 = localRotation;
+			Quaternion localRotation = Boom.transform.localRotation;
+			localRotation.x += 0.004f;
+			Boom.transform.localRotation = localRotation;
 			BoomPiston.transform.LookAt(BoomHidrolik.transform);
 			BoomHidrolik.transform.LookAt(BoomNoktasi.transform);
 		}
@@ -686,15 +665,11 @@ public class Kepce : MonoBehaviour
 	/// </summary>
 	public virtual void ArmYukari()
 	{
-		float x;
-		Quaternion localRotation;
 		if (!(Arm.transform.localRotation.x <= -0.46f))
 		{
-			x = Arm.transform.localRotation.x - 0.008f;
-			localRotation = Arm.transform.localRotation;
-			localRotation.x = x;
-			Quaternion localRotation2;
-			Arm.transform.localRotation = localRotation2 = localRotation;
+			Quaternion localRotation = Arm.transform.localRotation;
+			localRotation.x -= 0.008f;
+			Arm.transform.localRotation = localRotation;
 			ArmPiston.transform.LookAt(ArmHidrolik.transform);
 			ArmHidrolik.transform.LookAt(ArmPiston.transform);
 		}
@@ -702,15 +677,11 @@ public class Kepce : MonoBehaviour
 
 	public virtual void ArmAsagi()
 	{
-		float x;
-		Quaternion localRotation;
 		if (!(Arm.transform.localRotation.x >= 0.3f))
 		{
-			x = Arm.transform.localRotation.x + 0.008f;
-			localRotation = Arm.transform.localRotation;
-			localRotation.x = x;
-			Quaternion localRotation2;
-			Arm.transform.localRotation = localRotation2 = localRotation;
+			Quaternion localRotation = Arm.transform.localRotation;
+			localRotation.x += 0.008f;
+			Arm.transform.localRotation = localRotation;
 			ArmPiston.transform.LookAt(ArmHidrolik.transform);
 			ArmHidrolik.transform.LookAt(ArmPiston.transform);
 		}
@@ -722,22 +693,14 @@ public class Kepce : MonoBehaviour
 	/// </summary>
 	public virtual void KovaYukari()
 	{
-		float x;
-		Quaternion localRotation;
-		float x2;
-		Quaternion localRotation2;
 		if (!(Kova.transform.localRotation.x <= -0.5f))
 		{
-			x = Kova.transform.localRotation.x - 0.01f;
-			localRotation = Kova.transform.localRotation;
-			localRotation.x = x;
-			Quaternion localRotation3;
-			Kova.transform.localRotation = localRotation3 = localRotation;
-			x2 = KovaBilek.transform.localRotation.x - 0.01f;
-			localRotation2 = KovaBilek.transform.localRotation;
-			localRotation2.x = x2;
-			Quaternion localRotation4;
-			KovaBilek.transform.localRotation = localRotation4 = localRotation2;
+			Quaternion localRotation = Kova.transform.localRotation;
+			localRotation.x -= 0.01f;
+			Kova.transform.localRotation = localRotation;
+			Quaternion bilekRotation = KovaBilek.transform.localRotation;
+			bilekRotation.x -= 0.01f;
+			KovaBilek.transform.localRotation = bilekRotation;
 			KovaPiston.transform.LookAt(KovaHidrolik.transform);
 			KovaHidrolik.transform.LookAt(KovaPiston.transform);
 			KovaElUstu.transform.LookAt(KovaHidrolik.transform);
@@ -746,22 +709,14 @@ public class Kepce : MonoBehaviour
 
 	public virtual void KovaAsagi()
 	{
-		float x;
-		Quaternion localRotation;
-		float x2;
-		Quaternion localRotation2;
 		if (!(Kova.transform.localRotation.x >= 0.4f))
 		{
-			x = Kova.transform.localRotation.x + 0.01f;
-			localRotation = Kova.transform.localRotation;
-			localRotation.x = x;
-			Quaternion localRotation3;
-			Kova.transform.localRotation = localRotation3 = localRotation;
-			x2 = KovaBilek.transform.localRotation.x + 0.01f;
-			localRotation2 = KovaBilek.transform.localRotation;
-			localRotation2.x = x2;
-			Quaternion localRotation4;
-			KovaBilek.transform.localRotation = localRotation4 = localRotation2;
+			Quaternion localRotation = Kova.transform.localRotation;
+			localRotation.x += 0.01f;
+			Kova.transform.localRotation = localRotation;
+			Quaternion bilekRotation = KovaBilek.transform.localRotation;
+			bilekRotation.x += 0.01f;
+			KovaBilek.transform.localRotation = bilekRotation;
 			KovaPiston.transform.LookAt(KovaHidrolik.transform);
 			KovaHidrolik.transform.LookAt(KovaPiston.transform);
 			KovaElUstu.transform.LookAt(KovaHidrolik.transform);
@@ -776,12 +731,10 @@ public class Kepce : MonoBehaviour
 		{
 			audio.Play();
 		}
-		float y;
-		y = default(float);
-		int motorGucu = AnaMenu.MotorGucu;
+		float y = 0f;
 		// Swing speed in degrees per physics step: 0.3, 0.5 or 1 for MotorGucu 1–3. Any other
 		// value gives 0, so the body does not turn.
-		switch (motorGucu)
+		switch (AnaMenu.MotorGucu)
 		{
 			case 1:
 				y = -0.3f;
@@ -802,10 +755,8 @@ public class Kepce : MonoBehaviour
 		{
 			audio.Play();
 		}
-		float y;
-		y = default(float);
-		int motorGucu = AnaMenu.MotorGucu;
-		switch (motorGucu)
+		float y = 0f;
+		switch (AnaMenu.MotorGucu)
 		{
 			case 1:
 				y = 0.3f;
@@ -822,57 +773,51 @@ public class Kepce : MonoBehaviour
 
 	public virtual void IleriGit()
 	{
-		float num;
-		num = default(float);
-		int motorGucu = AnaMenu.MotorGucu;
-		// Travel per step is one unit divided by num: 1/40 = 0.025, 1/30 ≈ 0.033 and 1/20 = 0.05
+		float bolen = 0f;
+		// Travel per step is one unit divided by bolen: 1/40 = 0.025, 1/30 ≈ 0.033 and 1/20 = 0.05
 		// for MotorGucu 1–3, so a higher level means faster travel. MotorGucu must stay within
-		// 1–3, because num would otherwise stay 0 and divide by zero.
-		switch (motorGucu)
+		// 1–3, because bolen would otherwise stay 0 and divide by zero.
+		switch (AnaMenu.MotorGucu)
 		{
 			case 1:
-				num = 40f;
+				bolen = 40f;
 				break;
 			case 2:
-				num = 30f;
+				bolen = 30f;
 				break;
 			case 3:
-				num = 20f;
+				bolen = 20f;
 				break;
 		}
-		transform.position = transform.position + transform.TransformDirection(Vector3.forward) / num;
+		transform.position = transform.position + transform.TransformDirection(Vector3.forward) / bolen;
 		Ileri = true;
 	}
 
 	public virtual void GeriGel()
 	{
-		float num;
-		num = default(float);
-		int motorGucu = AnaMenu.MotorGucu;
-		switch (motorGucu)
+		float bolen = 0f;
+		switch (AnaMenu.MotorGucu)
 		{
 			case 1:
-				num = 40f;
+				bolen = 40f;
 				break;
 			case 2:
-				num = 30f;
+				bolen = 30f;
 				break;
 			case 3:
-				num = 20f;
+				bolen = 20f;
 				break;
 		}
-		transform.position = transform.position + transform.TransformDirection(Vector3.back) / num;
+		transform.position = transform.position + transform.TransformDirection(Vector3.back) / bolen;
 		Geri = true;
 	}
 
 	public virtual void SolaDon()
 	{
-		float y;
-		y = default(float);
-		int motorGucu = AnaMenu.MotorGucu;
+		float y = 0f;
 		// Turning in place rotates the whole machine, not just the body: 0.2, 0.3 or 0.4 degrees
 		// per step.
-		switch (motorGucu)
+		switch (AnaMenu.MotorGucu)
 		{
 			case 1:
 				y = -0.2f;
@@ -890,10 +835,8 @@ public class Kepce : MonoBehaviour
 
 	public virtual void SagaDon()
 	{
-		float y;
-		y = default(float);
-		int motorGucu = AnaMenu.MotorGucu;
-		switch (motorGucu)
+		float y = 0f;
+		switch (AnaMenu.MotorGucu)
 		{
 			case 1:
 				y = 0.2f;
