@@ -401,8 +401,8 @@ public class Kepce : MonoBehaviour
 					break;
 			}
 			AnaMenu.Yakit -= yakitTuketimi;
-			// Boo's op_Addition concatenates the two strings, so 87.4 fuel shows as "87%".
-			YakitGosterge.text = Boo.Lang.Runtime.RuntimeServices.op_Addition(Mathf.Round(AnaMenu.Yakit).ToString(), "%");
+			// The gauge shows the fuel rounded to a whole percent, so 87.4 fuel shows as "87%".
+			YakitGosterge.text = Mathf.Round(AnaMenu.Yakit).ToString() + "%";
 			// The else-if chain lets only one axis of this joystick act per step, and vertical
 			// wins over horizontal. Vertical needs 0.5 of travel, while rotation needs 0.7.
 			if (SolJoystick.position.y > 0.5f)
