@@ -48,13 +48,9 @@ public class Kepce : MonoBehaviour
 	/// These static track flags are shared by every instance. The drive methods set them, and they
 	/// are cleared when no track input is present.
 	/// </summary>
-	[NonSerialized]
 	public static bool Ileri;
-	[NonSerialized]
 	public static bool Geri;
-	[NonSerialized]
 	public static bool Sol;
-	[NonSerialized]
 	public static bool Sag;
 	public AudioClip DonusSesi;
 	public Material MaterialDetail;
