@@ -407,7 +407,6 @@ public class Ayarlar : MonoBehaviour
             // and then y. It enables only that part's camera and turns AnaGrup back to heading 0
             // about y, keeping its x and z angles.
             case "Detail":
-                int detailDonus = 0;
                 KucukCursor.transform.position = new Vector3(Detail.transform.position.x, KucukCursor.transform.position.y, KucukCursor.transform.position.z);
                 KucukCursor.transform.position = new Vector3(KucukCursor.transform.position.x, Detail.transform.position.y, KucukCursor.transform.position.z);
 
@@ -417,11 +416,10 @@ public class Ayarlar : MonoBehaviour
                 KameraStick.enabled = false;
                 KameraBucket.enabled = false;
 
-                AnaGrup.transform.rotation = Quaternion.Euler(AnaGrup.transform.eulerAngles.x, detailDonus, AnaGrup.transform.eulerAngles.z);
+                AnaGrup.transform.rotation = Quaternion.Euler(AnaGrup.transform.eulerAngles.x, 0, AnaGrup.transform.eulerAngles.z);
                 break;
 
             case "Body":
-                int bodyDonus = 0;
                 KucukCursor.transform.position = new Vector3(Body.transform.position.x, KucukCursor.transform.position.y, KucukCursor.transform.position.z);
                 KucukCursor.transform.position = new Vector3(KucukCursor.transform.position.x, Body.transform.position.y, KucukCursor.transform.position.z);
 
@@ -431,11 +429,10 @@ public class Ayarlar : MonoBehaviour
                 KameraStick.enabled = false;
                 KameraBucket.enabled = false;
 
-                AnaGrup.transform.rotation = Quaternion.Euler(AnaGrup.transform.eulerAngles.x, bodyDonus, AnaGrup.transform.eulerAngles.z);
+                AnaGrup.transform.rotation = Quaternion.Euler(AnaGrup.transform.eulerAngles.x, 0, AnaGrup.transform.eulerAngles.z);
                 break;
 
             case "Boom":
-                int boomDonus = 0;
                 KucukCursor.transform.position = new Vector3(Boom.transform.position.x, KucukCursor.transform.position.y, KucukCursor.transform.position.z);
                 KucukCursor.transform.position = new Vector3(KucukCursor.transform.position.x, Boom.transform.position.y, KucukCursor.transform.position.z);
 
@@ -445,11 +442,10 @@ public class Ayarlar : MonoBehaviour
                 KameraStick.enabled = false;
                 KameraBucket.enabled = false;
 
-                AnaGrup.transform.rotation = Quaternion.Euler(AnaGrup.transform.eulerAngles.x, boomDonus, AnaGrup.transform.eulerAngles.z);
+                AnaGrup.transform.rotation = Quaternion.Euler(AnaGrup.transform.eulerAngles.x, 0, AnaGrup.transform.eulerAngles.z);
                 break;
 
             case "Stick":
-                int stickDonus = 0;
                 KucukCursor.transform.position = new Vector3(Stick.transform.position.x, KucukCursor.transform.position.y, KucukCursor.transform.position.z);
                 KucukCursor.transform.position = new Vector3(KucukCursor.transform.position.x, Stick.transform.position.y, KucukCursor.transform.position.z);
 
@@ -459,11 +455,10 @@ public class Ayarlar : MonoBehaviour
                 KameraStick.enabled = true;
                 KameraBucket.enabled = false;
 
-                AnaGrup.transform.rotation = Quaternion.Euler(AnaGrup.transform.eulerAngles.x, stickDonus, AnaGrup.transform.eulerAngles.z);
+                AnaGrup.transform.rotation = Quaternion.Euler(AnaGrup.transform.eulerAngles.x, 0, AnaGrup.transform.eulerAngles.z);
                 break;
 
             case "Bucket":
-                int bucketDonus = 0;
                 KucukCursor.transform.position = new Vector3(Bucket.transform.position.x, KucukCursor.transform.position.y, KucukCursor.transform.position.z);
                 KucukCursor.transform.position = new Vector3(KucukCursor.transform.position.x, Bucket.transform.position.y, KucukCursor.transform.position.z);
 
@@ -473,7 +468,7 @@ public class Ayarlar : MonoBehaviour
                 KameraStick.enabled = false;
                 KameraBucket.enabled = true;
 
-                AnaGrup.transform.rotation = Quaternion.Euler(AnaGrup.transform.eulerAngles.x, bucketDonus, AnaGrup.transform.eulerAngles.z);
+                AnaGrup.transform.rotation = Quaternion.Euler(AnaGrup.transform.eulerAngles.x, 0, AnaGrup.transform.eulerAngles.z);
                 break;
 
             // The part to recolour is found by comparing exact float x positions. For example, if
